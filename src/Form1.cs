@@ -234,6 +234,7 @@ namespace WindowsApplication1
 		private System.Windows.Forms.RadioButton radioButtonPTZSlow;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.GroupBox groupBox5;
+		private System.Windows.Forms.GroupBox groupBox4;
 		private System.Windows.Forms.RadioButton radioButtonCaptureTypeDIB;
 		private System.Windows.Forms.RadioButton radioButtonCaptureTypeClipBoard;
 		private System.Windows.Forms.RadioButton radioButtonCaptureTypeJPG;
@@ -322,6 +323,13 @@ namespace WindowsApplication1
 		private System.Windows.Forms.Label label20;
 		private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Label label7;
+		private System.Windows.Forms.GroupBox groupBox3;
+		private System.Windows.Forms.RadioButton radioButton1;
+		private System.Windows.Forms.RadioButton radioButton2;
+		private System.Windows.Forms.RadioButton radioButton3;
+		private System.Windows.Forms.GroupBox groupBox6;
+		private System.Windows.Forms.Button bntTiltUp;
+		private System.Windows.Forms.Button btnHome;
 	    private System.ComponentModel.IContainer components;
 
 		public Form1()
@@ -454,6 +462,13 @@ namespace WindowsApplication1
             this.btnClearDDB = new System.Windows.Forms.Button();
             this.textBoxReturnValue = new System.Windows.Forms.TextBox();
             this.label20 = new System.Windows.Forms.Label();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.radioButton1 = new System.Windows.Forms.RadioButton();
+            this.radioButton2 = new System.Windows.Forms.RadioButton();
+            this.radioButton3 = new System.Windows.Forms.RadioButton();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.bntTiltUp = new System.Windows.Forms.Button();
+            this.btnHome = new System.Windows.Forms.Button();
             this.LivAdjustments.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BlueUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.RedUpDown)).BeginInit();
@@ -472,6 +487,8 @@ namespace WindowsApplication1
             this.groupBox13.SuspendLayout();
             this.groupBox14.SuspendLayout();
             this.panel1.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.groupBox6.SuspendLayout();
             this.SuspendLayout();
             // 
             // btnInitSystem
@@ -1473,6 +1490,77 @@ namespace WindowsApplication1
             this.radioButtonFlashOff.Click += new System.EventHandler(this.radioButtonFlashOff_Click);
             this.radioButtonFlashOff.CheckedChanged += new System.EventHandler(this.radioButtonFlashOff_CheckedChanged);
             // 
+            // groupBox3
+            // 
+            this.groupBox3.Controls.Add(this.radioButton1);
+            this.groupBox3.Controls.Add(this.radioButton2);
+            this.groupBox3.Controls.Add(this.radioButton3);
+            this.groupBox3.Enabled = false;
+            this.groupBox3.Location = new System.Drawing.Point(184, 424);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(120, 88);
+            this.groupBox3.TabIndex = 70;
+            this.groupBox3.TabStop = false;
+            this.groupBox3.Text = "Display Mode";
+            // 
+            // radioButton1
+            // 
+            this.radioButton1.Location = new System.Drawing.Point(16, 16);
+            this.radioButton1.Name = "radioButton1";
+            this.radioButton1.Size = new System.Drawing.Size(96, 20);
+            this.radioButton1.TabIndex = 0;
+            this.radioButton1.Text = "Standard";
+            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged_1);
+            // 
+            // radioButton2
+            // 
+            this.radioButton2.Location = new System.Drawing.Point(16, 40);
+            this.radioButton2.Name = "radioButton2";
+            this.radioButton2.Size = new System.Drawing.Size(96, 20);
+            this.radioButton2.TabIndex = 1;
+            this.radioButton2.Text = "Human";
+            this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged_1);
+            // 
+            // radioButton3
+            // 
+            this.radioButton3.Location = new System.Drawing.Point(16, 64);
+            this.radioButton3.Name = "radioButton3";
+            this.radioButton3.Size = new System.Drawing.Size(96, 20);
+            this.radioButton3.TabIndex = 2;
+            this.radioButton3.Text = "Screw";
+            this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButton3_CheckedChanged_1);
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.bntTiltUp);
+            this.groupBox6.Controls.Add(this.btnHome);
+            this.groupBox6.Enabled = false;
+            this.groupBox6.Location = new System.Drawing.Point(184, 520);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(120, 80);
+            this.groupBox6.TabIndex = 71;
+            this.groupBox6.TabStop = false;
+            this.groupBox6.Text = "Pan/Tilt";
+            // 
+            // bntTiltUp
+            // 
+            this.bntTiltUp.Location = new System.Drawing.Point(16, 20);
+            this.bntTiltUp.Name = "bntTiltUp";
+            this.bntTiltUp.Size = new System.Drawing.Size(88, 21);
+            this.bntTiltUp.TabIndex = 0;
+            this.bntTiltUp.Text = "Tilt Up";
+            this.bntTiltUp.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bntTiltUp_MouseDown);
+            this.bntTiltUp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.bntTiltUp_MouseUp);
+            // 
+            // btnHome
+            // 
+            this.btnHome.Location = new System.Drawing.Point(16, 48);
+            this.btnHome.Name = "btnHome";
+            this.btnHome.Size = new System.Drawing.Size(88, 21);
+            this.btnHome.TabIndex = 1;
+            this.btnHome.Text = "Home";
+            this.btnHome.Click += new System.EventHandler(this.btnHome_Click);
+            // 
             // btnSaveImage
             // 
             this.btnSaveImage.Location = new System.Drawing.Point(16, 688);
@@ -1513,6 +1601,8 @@ namespace WindowsApplication1
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(552, 789);
+            this.Controls.Add(this.groupBox6);
+            this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.label20);
             this.Controls.Add(this.textBoxReturnValue);
             this.Controls.Add(this.btnClearDDB);
@@ -1559,6 +1649,8 @@ namespace WindowsApplication1
             this.groupBox13.PerformLayout();
             this.groupBox14.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox6.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2555,6 +2647,14 @@ namespace WindowsApplication1
 			CameraMotion = eCameraMotion.TiltUp;
 		}
 
+		private void bntTiltUp_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			// Stops the tilt and frees CameraMotion for the next press, as button8_MouseUp does for
+			// zoom.
+			VALCam_Control(VC_PanTiltStop, 0, 0, 0, 0);
+			CameraMotion = eCameraMotion.None;
+		}
+
 		private void btnHome_Click(object sender, System.EventArgs e)
 		{
 			VALCam_Control(VC_SetPanTiltCenter, 0, 0, 0, 0);
@@ -2584,8 +2684,9 @@ namespace WindowsApplication1
 
 			ErrorLevel = VALCam_Control(VC_DisplayVideo, 0, 0, iHScale, iVScale);
 			// Show Video resumes live video, so a frozen display is released and the button label
-			// reset.
+			// and bFrozen reset.
 			btnFreeze.Text = "Freeze";
+			bFrozen = false;
 			if ( ErrorLevel < 0)
 				MessageBox.Show("Error in camera system, Reinitialize camera");
 		}
@@ -2829,6 +2930,8 @@ namespace WindowsApplication1
 			btnZoomIn.Enabled				= On;
 			btnZoomOut.Enabled				= On;
 			numericUpDownLiveSharpness.Enabled		= On;
+			groupBox3.Enabled				= On;
+			groupBox6.Enabled				= On;
 		}
 	  
 
