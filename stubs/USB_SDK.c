@@ -144,6 +144,13 @@ static int zoom_start(int direction, int speed)
 	return 1;
 }
 
+static int zoom_stop(void)
+{
+	zoom = zoom_position();
+	zoom_direction = 0;
+	return 1;
+}
+
 static void gdiplus_start(void)
 {
 	static uintptr_t token;
@@ -356,8 +363,7 @@ int VALCam_Control(int Msg, int Param1, int Param2, int Param3, int Param4)
 		return Msg == VC_DisplayVideo ? -1 : 0;
 	switch (Msg) {
 	case VC_CloseCard:
-		zoom = zoom_position();
-		zoom_direction = 0;
+		zoom_stop();
 		let_go();
 		camera_open = video_on = frozen = 0;
 		return 1;
@@ -397,9 +403,7 @@ int VALCam_Control(int Msg, int Param1, int Param2, int Param3, int Param4)
 	case VC_ZoomOut:		return zoom_start(-1, 1);
 	case VC_ZoomOutFast:	return zoom_start(-1, 2);
 	case VC_ZoomStop:
-		zoom = zoom_position();
-		zoom_direction = 0;
-		return 1;
+		return zoom_stop();
 	case VC_ReadZoomPosition:
 		return zoom_position();
 	case VC_SetZoomPosition:
