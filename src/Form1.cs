@@ -1038,6 +1038,7 @@ namespace WindowsApplication1
             this.hScrollBarFlashLevel.LargeChange = 1;
             this.hScrollBarFlashLevel.Location = new System.Drawing.Point(0, 144);
             this.hScrollBarFlashLevel.Maximum = 32;
+            this.hScrollBarFlashLevel.Minimum = 1;
             this.hScrollBarFlashLevel.Name = "hScrollBarFlashLevel";
             this.hScrollBarFlashLevel.Size = new System.Drawing.Size(112, 16);
             this.hScrollBarFlashLevel.TabIndex = 61;
@@ -2801,7 +2802,9 @@ namespace WindowsApplication1
 				pictureBox1.Location = new Point(OriginalSize.Width, 0);
 				pictureBox1.Size = new Size(iHScale, iVScale);
 				// Image.FromHbitmap copies the bitmap, so the GDI handle can still be deleted
-				// later without affecting the picture box.
+				// later without affecting the picture box. The copy it replaces is disposed.
+				if (pictureBox1.Image != null)
+					pictureBox1.Image.Dispose();
 				pictureBox1.Image = Image.FromHbitmap(hDDB);
 				pictureBox1.Visible = true;
 				btnClearDDB.Size = new Size(iHScale, 20);

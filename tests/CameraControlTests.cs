@@ -88,6 +88,11 @@ namespace WindowsApplication1.Tests
 					driver.Click("IrisUp");
 				Assert.Equal(32, FormDriver.Device().ReturnFlashIris);
 				Assert.Equal(32, driver.Get<HScrollBar>("hScrollBarFlashLevel").Value);
+				// The bar's left end is the lowest level, 1.
+				HScrollBar bar = driver.Get<HScrollBar>("hScrollBarFlashLevel");
+				bar.Value = bar.Minimum;
+				driver.Raise("hScrollBarFlashLevel", "OnScroll", new ScrollEventArgs(ScrollEventType.First, bar.Minimum));
+				Assert.Equal("1  <3 inches", driver.Get<TextBox>("FlashIris_textbox").Text);
 				for (int i = 0; i < 40; i++)
 					driver.Click("IrisDown");
 				Assert.Equal(1, FormDriver.Device().ReturnFlashIris);

@@ -91,6 +91,13 @@ namespace WindowsApplication1.Tests
 			Assert.False(picture.Visible);
 			Assert.Equal(original, driver.Form.Size);
 			Assert.False(Form1.DeleteObject(driver.Field<int>("ImageHandle")));
+
+			// A second DDB replaces the first picture, which is disposed.
+			Image first = picture.Image;
+			driver.Click("btnCapture");
+			driver.Click("btnSaveImage");
+			Assert.NotSame(first, picture.Image);
+			Assert.Throws<ArgumentException>(() => first.Width);
 		}
 
 		[Fact]
