@@ -2238,9 +2238,9 @@ namespace WindowsApplication1
 
 		private void btnTurnOffVideo_Click(object sender, System.EventArgs e)
 		{
-			// This is VC_Freeze with 1 in the second parameter, the same code that
-			// DisplayPreviewCapture uses to freeze the display.
-			VALCam_Control( 2, 0, 1, 0, 0);
+			// VC_Freeze with 1 in the second parameter, as DisplayPreviewCapture uses to freeze
+			// the display.
+			VALCam_Control(VC_Freeze, 0, 1, 0, 0);
 		
 		}
 
@@ -2695,7 +2695,7 @@ namespace WindowsApplication1
 		private void hScrollBarZoom_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
 		{
 			int PosZoom = hScrollBarZoom.Value;
-			VALCam_Control(VC_SetZoomPosition, (int)PosZoom, 0, 0, 0);
+			VALCam_Control(VC_SetZoomPosition, PosZoom, 0, 0, 0);
 			txtZoomPos.Text=PosZoom.ToString();
 		}
 
