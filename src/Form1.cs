@@ -952,7 +952,7 @@ namespace WindowsApplication1
             this.btnCloseCard.Size = new System.Drawing.Size(88, 21);
             this.btnCloseCard.TabIndex = 26;
             this.btnCloseCard.Text = "Close System";
-            this.btnCloseCard.Click += new System.EventHandler(this.button1_Click);
+            this.btnCloseCard.Click += new System.EventHandler(this.btnCloseCard_Click);
             // 
             // btnZoomOut
             // 
@@ -963,7 +963,7 @@ namespace WindowsApplication1
             this.btnZoomOut.TabIndex = 39;
             this.btnZoomOut.Text = "Zoom Out";
             this.btnZoomOut.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnZoomOut_MouseDown);
-            this.btnZoomOut.MouseUp += new System.Windows.Forms.MouseEventHandler(this.button8_MouseUp);
+            this.btnZoomOut.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnZoom_MouseUp);
             // 
             // btnZoomIn
             // 
@@ -974,7 +974,7 @@ namespace WindowsApplication1
             this.btnZoomIn.TabIndex = 38;
             this.btnZoomIn.Text = "Zoom In";
             this.btnZoomIn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnZoomIn_MouseDown);
-            this.btnZoomIn.MouseUp += new System.Windows.Forms.MouseEventHandler(this.button8_MouseUp);
+            this.btnZoomIn.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnZoom_MouseUp);
             // 
             // pictureBox1
             // 
@@ -1014,7 +1014,7 @@ namespace WindowsApplication1
             this.btnShowVideo.Size = new System.Drawing.Size(88, 18);
             this.btnShowVideo.TabIndex = 49;
             this.btnShowVideo.Text = "Show Video";
-            this.btnShowVideo.Click += new System.EventHandler(this.button1_Click_1);
+            this.btnShowVideo.Click += new System.EventHandler(this.btnShowVideo_Click);
             // 
             // groupBox9
             // 
@@ -1335,7 +1335,7 @@ namespace WindowsApplication1
             this.button1.TabIndex = 61;
             this.button1.Text = "button1";
             this.button1.Visible = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.button1.Click += new System.EventHandler(this.btnShowVideo_Click);
             // 
             // vScrollBarBluePaint
             // 
@@ -1899,7 +1899,7 @@ namespace WindowsApplication1
 			CameraMotion = eCameraMotion.ZoomIn;
 		}
 
-		private void button8_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void btnZoom_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// Shared MouseUp for both zoom buttons: it stops the motion, then syncs the bar and
 			// text box with the actual lens position.
@@ -2452,7 +2452,7 @@ namespace WindowsApplication1
 
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btnCloseCard_Click(object sender, System.EventArgs e)
 		{
 			// EnableControls(false) re-enables Init, and ShowImage is cleared so Init creates a
 			// new window, since a closed form cannot be shown again.
@@ -2650,7 +2650,7 @@ namespace WindowsApplication1
 
 		private void bntTiltUp_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			// Stops the tilt and frees CameraMotion for the next press, as button8_MouseUp does for
+			// Stops the tilt and frees CameraMotion for the next press, as btnZoom_MouseUp does for
 			// zoom.
 			VALCam_Control(VC_PanTiltStop, 0, 0, 0, 0);
 			CameraMotion = eCameraMotion.None;
@@ -2680,7 +2680,7 @@ namespace WindowsApplication1
 			VALCam_Control(VC_SetLiveBrightness,hScrollBarSetLiveBrightness.Value, 0, 0, 0);
 		}
 
-		private void button1_Click_1(object sender, System.EventArgs e)
+		private void btnShowVideo_Click(object sender, System.EventArgs e)
 		{
 
 			ErrorLevel = VALCam_Control(VC_DisplayVideo, 0, 0, iHScale, iVScale);
